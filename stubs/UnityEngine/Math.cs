@@ -134,6 +134,6 @@ namespace UnityEngine
 		public static void InitState(int seed) { rng = new System.Random(seed); }
 		// The int form leaves out max, the float form takes it in.
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+		public static float Range(float min, float max) { return min + (max - min) * rng.Next(0x1000001) / 0x1000000f; }
 	}
 }
