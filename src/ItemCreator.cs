@@ -61,6 +61,7 @@ public class ItemCreator : MonoBehaviour {
 					// X2 and Y2 are the item's correct slot, in world units.
 					obj.AddComponent<Item> ().TrueSlot = new Vector3 (temp10, temp13, 0);
         		    obj.GetComponent<Item> ().Properity = itemList [i].getGroup ();
+					obj.GetComponent<Item> ().imageName = itemList [i].getName ();
 					obj.AddComponent<ObjectAnimations> ().objectSwing = true;
 		        }
 			}
@@ -88,6 +89,9 @@ public class ItemCreator : MonoBehaviour {
 	}
 
 	public void createTutorialImages(List<ItemProperities> list){
-		
+		GameObject[] items = new GameObject[list.Count];
+		for (int i = 0; i<list.Count; i++)
+			items [i] = GameObject.Find ("Item" + i);
+		GameObject.Find ("TutorialOrigin").GetComponent<Tutorial> ().GetValues (items, true);
 	}
 }

@@ -10,5 +10,9 @@ public class Reverse : MonoBehaviour {
 
 	public void SetReverse()
     {
+		foreach (string number in ReverseItemNumbers.Split (',')) {
+			Transform item = GameObject.Find ("Item" + number.Trim ()).transform;
+			item.localScale = new Vector3 (-item.localScale.x, item.localScale.y, item.localScale.z);
+		}
     }
 }
