@@ -6,7 +6,8 @@ namespace UnityEngine.UI
 {
 	public class Image : Behaviour
 	{
-		public float fillAmount = 1;
+		float fill = 1;
+		public float fillAmount { get { return fill; } set { fill = Mathf.Clamp(value, 0, 1); } }
 	}
 
 	public class Text : Behaviour
