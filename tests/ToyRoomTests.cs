@@ -11,8 +11,12 @@ public class ToyRoomTests : GameTest
 		foreach (int i in won)
 			PlayerPrefs.SetInt("a_toy_" + i, 1);
 		PlayerPrefs.SetInt("NewToy", 1);
-		Application.LoadLevel(4);
-		Run("wait 0.1");
+		Visit();
+	}
+
+	void Visit()
+	{
+		Run("click Play", "wait 1.1", "click isima", "wait 1.1");
 	}
 
 	/// <summary>A touch drag in steps of at most 100 px, then a moment for the triggers.</summary>
@@ -49,8 +53,8 @@ public class ToyRoomTests : GameTest
 		Drag(464, 448, 274, 1018);
 		Assert.True(!Shown("a_toy_14") && Shown("a_toy_14_yer"));
 
-		Application.LoadLevel(4);
-		Run("wait 0.1");
+		Run("click Back", "wait 1.1");
+		Visit();
 		Assert.Equal(new Vector3(2, -3.2f, 0), Find<Transform>("a_toy_20").position);
 		Assert.False(Shown("a_toy_6") || Find<BoxCollider2D>("a_toy_6").enabled);
 	}
@@ -78,8 +82,8 @@ public class ToyRoomTests : GameTest
 		Assert.Equal("ref_close", Find<SpriteRenderer>("refr").sprite.name);
 		Assert.True(!Shown("a_toy_6_yer") && Shown("a_toy_14_yer"));
 
-		Application.LoadLevel(4);
-		Run("wait 0.1");
+		Run("click Back", "wait 1.1");
+		Visit();
 		Assert.True(!Shown("a_toy_6_yer") && Shown("a_toy_14_yer"));
 	}
 }
