@@ -19,7 +19,6 @@ public class ToyController : MonoBehaviour {
 
 		// Entering the room clears the new-toy flag the menu uses to animate its hint.
 		PlayerPrefs.SetInt("NewToy", 0);
-		if(PlayerPrefs.HasKey("ref"))
 		{
 			if (PlayerPrefs.GetString("ref").Equals("ref_open"))
 			{

@@ -57,6 +57,7 @@ public class ToyRoomTests : GameTest
 		Visit();
 		Assert.Equal(new Vector3(2, -3.2f, 0), Find<Transform>("a_toy_20").position);
 		Assert.False(Shown("a_toy_6") || Find<BoxCollider2D>("a_toy_6").enabled);
+		Assert.True(Shown("a_toy_14_yer") && !Shown("a_toy_6_yer"));
 	}
 
 	[Fact]
