@@ -14,6 +14,7 @@ public static partial class Scenes
 	{
 		Add(0, Splash);
 		Add(1, MainMenu);
+		Add(3, GamePlay);
 	}
 
 	static void Add(int level, Action build)

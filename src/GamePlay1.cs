@@ -666,7 +666,7 @@ public class GamePlay1
                 else
                 {
                     int temp = UnityEngine.Random.Range(0, obj.Count);
-                    while (!secondObjectColor.Equals(obj[temp].Color) || (!obj[temp].Shape.Equals(firstObjectShape) && !obj[temp].Shape.Equals(secondObjectShape) && !obj[temp].Shape.Equals(secondObjectShape)))
+                    while (!secondObjectColor.Equals(obj[temp].Color) || (!obj[temp].Shape.Equals(firstObjectShape) && !obj[temp].Shape.Equals(secondObjectShape) && !obj[temp].Shape.Equals(thirdObjectShape)))
                     {
                         temp = UnityEngine.Random.Range(0, obj.Count);
                     }
