@@ -15,6 +15,7 @@ public static partial class Scenes
 		Add(0, Splash);
 		Add(1, MainMenu);
 		Add(2, CharacterMenu);
+		Add(3, GamePlay);
 		Add(4, ToyRoom);
 	}
 
