@@ -60,7 +60,8 @@ public class MenuTests : GameTest
 		Assert.Contains("Analytics: screen GamePlay-" + screen, Printed());
 		Assert.True(Find<Image>("LoadingBG").enabled);
 		Run("wait 1");
-		Assert.Equal(1, Count(Printed(), "Scene 3 is not built"));
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.Equal(type, Find<GameController>("GamePlay").type);
 	}
 
 	[Fact]
@@ -74,9 +75,9 @@ public class MenuTests : GameTest
 		Run("wait 0.2");
 		Assert.False(Find<Text>("Hold").enabled);
 		Assert.Equal(0, Find<Image>("ParentSlider").fillAmount);
-		Assert.DoesNotContain("Scene 3", Printed());
+		Assert.Equal(1, Application.loadedLevel);
 		Run("press ParentGate", "wait 1.9");
-		Assert.Contains("Scene 3 is not built", Printed());
+		Assert.Equal(3, Application.loadedLevel);
 	}
 
 	[Fact]
