@@ -149,11 +149,11 @@ public class DragDrop : MonoBehaviour {
 	/// touch end.
 	/// </summary>
 	IEnumerator BaseDelay(){
+		DragFlag = false;
 
 		yield return new WaitForSeconds(0.01f);
 
 		yield return new WaitForSeconds(0.00f);
-		DragFlag = false;
 		
 		if(CurrentItem != null){
 			if(CurrentItem.GetComponent<Item> () != null){

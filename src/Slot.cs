@@ -36,9 +36,7 @@ public class Slot : MonoBehaviour {
 
 	IEnumerator Invoker(GameObject other){
 		yield return new WaitForSeconds (1);
-		// Restores the name by dropping every underscore from the last collider name seen by this
-		// slot, not from this object's own name.
-		other.name = name.Replace ("_", string.Empty);
+		other.name = other.name.Replace ("_", string.Empty);
 	}
 
 	void OnTriggerStay2D(Collider2D other){

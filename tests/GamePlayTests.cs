@@ -98,6 +98,201 @@ public class GamePlayTests : GameTest
 		Assert.True(extra > 0);
 	}
 
+	/// <summary>Picked, dragged with its shadow, dropped elsewhere it goes back; dropped on its box it snaps in, sparkles and scores.</summary>
+	[Fact]
+	public void APictureDroppedOnItsBoxScores()
+	{
+		Level(1, 1);
+		Item item = Round().Item1[0];
+		Vector3 home = item.transform.position, away = new Vector3(0, -2, 0);
+		Printed();
+		Run("touch began " + Px(home), "touch moved " + Px(away));
+		Assert.Contains("Sound: sound15", Printed());
+		Assert.Equal(2, item.Position);
+		Assert.Equal(new Vector3(0, -2, -1), item.transform.position);
+		Assert.True(item.transform.GetChild(0).gameObject.activeSelf);
+		Run("touch ended " + Px(away), "wait 1.5");
+		Assert.True(Vector3.Distance(home, item.transform.position) <= 0.1f);
+
+		Drag(item, item.TrueSlot);
+		Run("wait 0.1");
+		Assert.Equal(item.TrueSlot, item.transform.position);
+		Assert.Equal(DragDrop.MaxScore - 1, DragDrop.Score);
+		Assert.Contains("Sound: sound2", Printed());
+		Assert.Equal(item.TrueSlot, Find<Transform>("Particle0").position);
+		Run("wait 2");
+		Assert.Null(GameObject.Find("Particle0"));
+		Assert.False(item.GetComponent<SpriteRenderer>().enabled);
+	}
+
+	/// <summary>A wrong box plays clip 3 and sends the picture back under its own name, though another picture crossed that box meanwhile.</summary>
+	[Fact]
+	public void AWrongBoxSendsThePictureBack()
+	{
+		Level(1, 1);
+		var round = Round();
+		Item item = round.Item1[0], other = round.Item1[1];
+		Vector3 home = item.transform.position, wrong = round.Item2.First(b => b.Properity != item.Properity).transform.position;
+		Drag(item, wrong);
+		Run("wait 0.2");
+		Assert.Contains("Sound: sound3", Printed());
+		Drag(other, wrong, wrong + new Vector3(0, 0.2f, 0), other.TrueSlot);
+		Run("wait 1.5");
+		Assert.Equal("Item1", item.name);
+		Assert.True(Vector3.Distance(home, item.transform.position) <= 0.1f);
+		Assert.Equal(DragDrop.MaxScore - 1, DragDrop.Score);
+	}
+
+	/// <summary>A picture let go over the edge of its box lands there, whatever the frame it is let go on.</summary>
+	[Fact]
+	public void APictureLetGoOverTheEdgeOfItsBoxLands()
+	{
+		Level(2, 2);
+		var round = Round();
+		foreach (Item item in round.Item1)
+		{
+			Vector3 box = item.TrueSlot, home = item.transform.position;
+			Drag(item, box + (home - box) * (round.Item2.Single(b => b.Properity == item.Properity).transform.localScale.x * 1.4f / Vector3.Distance(home, box)));
+			Assert.Equal(3, item.Position);
+		}
+	}
+
+	/// <summary>A picture gliding into its box cannot be picked and dragged away.</summary>
+	[Fact]
+	public void APlacedPictureCannotBePickedAgain()
+	{
+		Level(1, 1);
+		Item item = Round().Item1[0];
+		Drag(item, item.TrueSlot + new Vector3(1, 0.8f, 0));
+		Run("wait 0.05");
+		Assert.Equal(3, item.Position);
+		Printed();
+		Run("touch began " + Px(item.transform.position), "touch moved 1024 568", "touch ended 1024 568", "wait 1");
+		Assert.DoesNotContain("Sound: sound15", Printed());
+		Assert.Equal(item.TrueSlot, item.transform.position);
+		Assert.Equal(DragDrop.MaxScore - 1, DragDrop.Score);
+	}
+
+	/// <summary>A level's end saves progress, fades with clip 4 and builds the next; the second level first delivers a won toy.</summary>
+	[Fact]
+	public void ALevelEndSavesProgressAndTheSecondWinsAToy()
+	{
+		Level(1, 1);
+		DragDrop drag = Find<DragDrop>("GamePlay");
+		Item[] items = Sort();
+		Assert.All(items, i => Assert.Equal(0, i.transform.childCount));
+		Assert.Equal(2, PlayerPrefs.GetInt("game_order_1"));
+		Assert.Equal(1, Find<Animation>("fade")["fade"].speed);
+		Assert.Contains("Sound: sound4", Printed());
+		Assert.False(PlayerPrefs.HasKey("NewToy"));
+		Run("wait 1.5");
+		Assert.Equal(2, Find<GameController>("GamePlay").gameOrder);
+		Round();
+
+		Transform gift = drag.kuzucuk_gift.transform;
+		Vector3 below = gift.position;
+		Sort();
+		Assert.True(drag.giftAnim);
+		Assert.Equal(1, PlayerPrefs.GetInt("NewToy"));
+		string toy = drag.toy.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite.name;
+		Assert.Equal(1, PlayerPrefs.GetInt(toy));
+		bool rose = false, flew = false, sparkled = false;
+		for (int i = 0; i < 200 && drag.giftAnim; i++)
+		{
+			Assert.Equal(-1, Find<Animation>("fade")["fade"].speed);
+			Run("wait 0.05");
+			rose |= gift.position.y > -5.2f;
+			flew |= drag.toy.transform.parent == null;
+			sparkled |= GameObject.Find("ToyEffect") != null;
+		}
+		Assert.True(rose && flew && sparkled && !drag.giftAnim);
+		Assert.Equal(below, gift.position);
+		Assert.Contains("Sound: sound4", Printed());
+		Run("wait 1.6");
+		Assert.Equal(3, PlayerPrefs.GetInt("game_order_1"));
+		Round();
+	}
+
+	/// <summary>The first toy comes with the second level, the next as many levels later as the countdown was set to, 2 to 4.</summary>
+	[Fact]
+	public void ToysComeEverySecondToFourthLevel()
+	{
+		Level(2, 1);
+		DragDrop drag = Find<DragDrop>("GamePlay");
+		int due = 2;
+		for (int level = 1, toys = 0; toys < 2; level++)
+		{
+			Sort();
+			Assert.Equal(level == due, PlayerPrefs.HasKey("NewToy"));
+			if (level == due)
+			{
+				toys++;
+				Assert.InRange(drag.gift, 2, 4);
+				due += drag.gift;
+				PlayerPrefs.DeleteKey("NewToy");
+			}
+			Run("wait 8");
+		}
+	}
+
+	/// <summary>After 7 s without a touch the hand shows a sample picture's move; with one picture left it shows that one.</summary>
+	[Fact]
+	public void IdleHintsShowAMoveThenTheLastPicture()
+	{
+		Level(3, 1);
+		Item[] items = Round().Item1;
+		Run("wait 6.5");
+		Assert.False(Find<Tutorial>("TutorialOrigin").enabled);
+		Hint(items);
+		foreach (Item item in items.Take(items.Length - 1))
+			Drag(item, item.TrueSlot);
+		Run("wait 6.5");
+		Assert.Same(items.Last(), Hint(items));
+	}
+
+	/// <summary>Follows the hand through one hint: to a picture, showing its clone, to that picture's box, and back.</summary>
+	Item Hint(Item[] items)
+	{
+		Transform hand = GameObject.Find("TutorialOrigin").transform;
+		Vector3 start = hand.position;
+		Item carried = null;
+		bool boxed = false;
+		for (int i = 0; i < 600 && !(boxed && hand.position == start); i++)
+		{
+			Run("wait 0.0167");
+			SpriteRenderer clone = Enumerable.Range(1, hand.childCount - 1).Select(c => hand.GetChild(c).GetComponent<SpriteRenderer>()).FirstOrDefault(r => r.enabled);
+			if (carried == null && clone != null)
+				carried = items.First(t => t.imageName == clone.sprite.name && Vector3.Distance(hand.position, new Vector3(t.FirstX, t.FirstY, 0)) <= 0.15f);
+			boxed |= carried != null && Vector3.Distance(hand.position, carried.TrueSlot) <= 0.15f;
+		}
+		Assert.True(boxed && hand.position == start);
+		return carried;
+	}
+
+	/// <summary>Sorts every picture of the level into its box by touch.</summary>
+	Item[] Sort()
+	{
+		Item[] items = Round().Item1;
+		foreach (Item item in items)
+			Drag(item, item.TrueSlot);
+		Run("wait 0.1");
+		return items;
+	}
+
+	/// <summary>Picks the picture, drags it along the path, holds it a frame at the end and lets go.</summary>
+	void Drag(Item item, params Vector3[] path)
+	{
+		Run("touch began " + Px(item.transform.position));
+		foreach (Vector3 p in path)
+			Run("touch moved " + Px(p));
+		Run("touch stationary " + Px(path.Last()), "touch ended " + Px(path.Last()), "wait 0.05");
+	}
+
+	static string Px(Vector3 p)
+	{
+		return (int)Math.Round(1024 + 100 * p.x) + " " + (int)Math.Round(768 + 100 * p.y);
+	}
+
 	/// <summary>Checks the rules every round keeps and returns its pictures and boxes.</summary>
 	protected static Tuple<Item[], Slot[]> Round()
 	{
