@@ -76,7 +76,8 @@ public static partial class Scenes
 		drag.kuzucuk_house = Drawn("kuzucuk_house", null, 0, 6);
 		drag.kuzucuk_house.AddComponent<Animation>();
 
-		Button("Back", () => Application.LoadLevel(2));
+		LoadLevel loader = Loader();
+		Button("Back", () => loader.openScene(2), loader.backGameSound);
 		Analytics();
 	}
 }
