@@ -128,7 +128,6 @@ namespace UnityEngine
 		readonly List<AnimationState> states = new List<AnimationState>();
 
 		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
-		public bool isPlaying { get { return states.Any(s => s.playing); } }
 
 		public void AddClip(AnimationClip clip, string name)
 		{
