@@ -37,12 +37,12 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			return Engine.Instantiate(original, null);
+			return Engine.Instantiate(original);
 		}
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			T copy = Engine.Instantiate(original, null);
+			T copy = Engine.Instantiate(original);
 			Transform t = copy as GameObject ? (copy as GameObject).transform : (copy as Component).transform;
 			t.position = position;
 			t.rotation = rotation;
