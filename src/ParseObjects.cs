@@ -31,13 +31,13 @@ public class ParseObjects
             // Every Item needs all eight child elements, and id must be an integer, or parsing
             // throws.
             int id = int.Parse(xn["id"].InnerXml);
-            string name = xn["name"].InnerXml;
-            string group = xn["group"].InnerXml;
-            string shape = xn["shape"].InnerXml;
-            string colorWeight = xn["cweight"].InnerXml;
-            string color = xn["color"].InnerXml;
-            string pattern = xn["pattern"].InnerXml;
-            string version = xn["version"].InnerXml;
+            string name = xn["name"].InnerText;
+            string group = xn["group"].InnerText;
+            string shape = xn["shape"].InnerText;
+            string colorWeight = xn["cweight"].InnerText;
+            string color = xn["color"].InnerText;
+            string pattern = xn["pattern"].InnerText;
+            string version = xn["version"].InnerText;
 
             // The match is exact and case-sensitive. Items of other groups are still parsed, so a
             // bad entry anywhere stops the whole load.

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Places this sprite at the screen's bottom-right corner, inset by half its size.
+/// Places this sprite at the screen's bottom-right corner, inset by half its width and half its
+/// height below the bottom edge, out of sight until the reward raises it.
 /// </summary>
 public class SetGiftImage : MonoBehaviour {
 

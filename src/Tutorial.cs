@@ -54,6 +54,7 @@ public class Tutorial : MonoBehaviour
             }
         }
 
+        TutorialObj1 = null;
         for (int i = 0; i < allObjects.Length; i++)
         {            
             if (allObjects[i].GetComponent<SpriteRenderer>().enabled)
@@ -61,6 +62,10 @@ public class Tutorial : MonoBehaviour
                 Debug.Log(allObjects[i].name);
                 if (allObjects[i].name.Substring(0, 1) != "_" && allObjects[i].GetComponent<BoxCollider2D>().enabled)
                 {                    			
+					// Only the last match is shown, so the clone of an earlier match is dropped and
+					// the one kept ends up as child 4.
+					if (TutorialObj1 != null)
+						Destroy (TutorialObj1);
 					// The clone is named with RandomValue3, not with i.
 					TutorialObj1 = new GameObject ("CloneItem" + RandomValue3);
 					TutorialObj1.AddComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ( Path + allObjects[i].GetComponent<Item>().imageName);

@@ -250,6 +250,19 @@ public class GamePlayTests : GameTest
 		Assert.Same(items.Last(), Hint(items));
 	}
 
+	/// <summary>With several pictures left, the last-picture hint carries the last one's clone and hides it after.</summary>
+	[Fact]
+	public void LastPictureHintAmongSeveralCarriesTheLastOne()
+	{
+		Level(3, 1);
+		Item[] items = Round().Item1;
+		Tutorial tutorial = Find<Tutorial>("TutorialOrigin");
+		tutorial.enabled = true;
+		tutorial.FindLastGameObjects();
+		Assert.Same(items.Last(), Hint(items));
+		Assert.DoesNotContain(Enumerable.Range(1, tutorial.transform.childCount - 1), c => tutorial.transform.GetChild(c).GetComponent<SpriteRenderer>().enabled);
+	}
+
 	/// <summary>Follows the hand through one hint: to a picture, showing its clone, to that picture's box, and back.</summary>
 	Item Hint(Item[] items)
 	{
