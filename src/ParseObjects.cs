@@ -21,8 +21,8 @@ public class ParseObjects
         // With no resolver, external entities and DTDs are not fetched while the text is parsed.
         document.XmlResolver = null;
         // Resources.Load gives null when the asset is missing, and the next line then throws.
-        TextAsset theStringTextAsset = (TextAsset)Resources.Load(xmlPath, typeof(TextAsset));
-        document.LoadXml(theStringTextAsset.text);
+        TextAsset textAsset = (TextAsset)Resources.Load(xmlPath, typeof(TextAsset));
+        document.LoadXml(textAsset.text);
 
         XmlNodeList xnList = document.GetElementsByTagName("Item");
 

@@ -24,15 +24,15 @@ public class ParticleScript : MonoBehaviour {
 	
 	public void transformObject(){
 		// Every clone is placed at (positionX, positionY, 0), which Start sets to the origin.
-		Object useless = Instantiate (ParticlePrefab, new Vector3 (positionX, positionY, 0), Quaternion.identity);
-		useless.name = "Particle" + i;
+		Object particle = Instantiate (ParticlePrefab, new Vector3 (positionX, positionY, 0), Quaternion.identity);
+		particle.name = "Particle" + i;
 		// The counter advances only here, so each clone from this method gets a distinct
 		// "Particle" + i name.
 		i++;
 	}
 	
 	public void transformObjectWithName(string name){
-		Object useless = Instantiate (ParticlePrefab, new Vector3 (positionX, positionY, 0), Quaternion.identity);
-		useless.name = name;
+		Object particle = Instantiate (ParticlePrefab, new Vector3 (positionX, positionY, 0), Quaternion.identity);
+		particle.name = name;
 	}
 }

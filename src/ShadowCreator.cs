@@ -29,19 +29,19 @@ public class ShadowCreator : MonoBehaviour {
 			// Items are looked up by the names "Item1" to "ItemN", so the child count must match
 			// that naming.
 			itemList[i] = GameObject.Find("Item" + (i+1));
-			Transform clonedeneme = Instantiate(itemList[i].transform, itemList[i].transform.position, Quaternion.identity) as Transform;
-			Destroy(clonedeneme.gameObject.GetComponent("Item"));
-			clonedeneme.gameObject.GetComponent<BoxCollider2D>().enabled = false;
-			Destroy(clonedeneme.gameObject.GetComponent<Collider2D>());
-			Destroy(clonedeneme.gameObject.GetComponent("ObjectAnimations"));
-			clonedeneme.gameObject.GetComponent<SpriteRenderer>().color = new Color32(12, 12, 12, 128);
+			Transform shadow = Instantiate(itemList[i].transform, itemList[i].transform.position, Quaternion.identity);
+			Destroy(shadow.gameObject.GetComponent("Item"));
+			shadow.gameObject.GetComponent<BoxCollider2D>().enabled = false;
+			Destroy(shadow.gameObject.GetComponent<Collider2D>());
+			Destroy(shadow.gameObject.GetComponent("ObjectAnimations"));
+			shadow.gameObject.GetComponent<SpriteRenderer>().color = new Color32(12, 12, 12, 128);
 			// The shadow is parented to its item so it follows the item while it is dragged.
-			clonedeneme.SetParent(itemList[i].transform);
-			clonedeneme.transform.localEulerAngles = Vector3.zero;
+			shadow.SetParent(itemList[i].transform);
+			shadow.transform.localEulerAngles = Vector3.zero;
 			// One sorting step below the item keeps the shadow drawn behind it.
-			clonedeneme.GetComponent<SpriteRenderer>().sortingOrder = itemList[i].GetComponent<SpriteRenderer>().sortingOrder - 1;
-			clonedeneme.transform.position = new Vector3(clonedeneme.transform.position.x + MarginX, clonedeneme.transform.position.y + MarginY, 1);
-            clonedeneme.gameObject.SetActive(false);
+			shadow.GetComponent<SpriteRenderer>().sortingOrder = itemList[i].GetComponent<SpriteRenderer>().sortingOrder - 1;
+			shadow.transform.position = new Vector3(shadow.transform.position.x + MarginX, shadow.transform.position.y + MarginY, 1);
+            shadow.gameObject.SetActive(false);
 		}
 		// The tutorial needs the finished item array, so this call comes after every shadow
 		// exists.
