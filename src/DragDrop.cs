@@ -111,8 +111,7 @@ public class DragDrop : MonoBehaviour {
 		gift--;
 		if(gift == 0){
 			// Random.Range with ints excludes the upper bound, so this yields 2 to 4.
-			int rnd = Random.Range (2, 5);
-			gift = rnd;
+			gift = Random.Range (2, 5);
 
 			// Picks an index in 0..giftNum-1; an already unlocked toy can be picked again.
 			int giftRnd = Random.Range(0, giftNum);

@@ -167,11 +167,11 @@ public class GameController : MonoBehaviour {
 		// Effect objects are looked up by name, Particle0 to Particle7. Destroy ignores a null
 		// result when a name is not found.
 		for (int i = 0; i < 8; i++){
-			GameObject particle = (GameObject)GameObject.Find ("Particle" + i);
+			GameObject particle = GameObject.Find ("Particle" + i);
 			Destroy (particle);
 		}
 
-		GameObject toyEffect = (GameObject)GameObject.Find ("ToyEffect");
+		GameObject toyEffect = GameObject.Find ("ToyEffect");
 		Destroy (toyEffect);
 
 		// This resets the effect counter so that particle names start again from 0 on the next

@@ -114,8 +114,6 @@ public class Item : MonoBehaviour {
 	}
 	
 	void BackDistance(){
-		Vector3 result = gameObject.transform.position - DragDrop.TouchPosition;
-		
 			ControlDragFlag = false;
 		
 	}

@@ -22,7 +22,7 @@ public class SliderButton : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Counter 0..2 maps to fill 0..1.
-        ParentSlider.fillAmount = (float)ParentZoneCounter/2f;
+        ParentSlider.fillAmount = ParentZoneCounter/2f;
 		if (ParentZoneActivity)
 		{
 			if(ParentZoneCounter <= 0)

@@ -73,7 +73,7 @@ public class Tutorial : MonoBehaviour
 					TutorialObj1.transform.SetParent(GameObject.Find("TutorialOrigin").transform);
                     TargetItemLast = new Vector3(allObjects[i].GetComponent<Item>().FirstX, allObjects[i].GetComponent<Item>().FirstY, 0);
 					TargetSlotLast = new Vector3(allObjects[i].GetComponent<Item>().TrueSlot.x, allObjects[i].GetComponent<Item>().TrueSlot.y, 0);
-					Color32 CurrentColor = (Color32)TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color;
+					Color32 CurrentColor = TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color;
 					TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color = new Color32(CurrentColor.r, CurrentColor.g, CurrentColor.b, 128);
 					// Placed at the local origin of TutorialOrigin, a little further back than its
 					// current world z.
@@ -204,7 +204,7 @@ public class Tutorial : MonoBehaviour
 				TargetItem3 = new Vector3(list[RandomValue3].GetComponent<Item>().FirstX, list[RandomValue3].GetComponent<Item>().FirstY, 0);
                 TargetSlot3 = new Vector3(list[RandomValue3].GetComponent<Item>().TrueSlot.x, list[RandomValue3].GetComponent<Item>().TrueSlot.y, 0);
             }
-			Color32 CurrentColor = (Color32)TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color;
+			Color32 CurrentColor = TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color;
 			// 128 out of 255 alpha makes the clone about half transparent.
 			TutorialObj1.gameObject.GetComponent<SpriteRenderer>().color = new Color32(CurrentColor.r, CurrentColor.g, CurrentColor.b, 128);
 			TutorialObj1.transform.localPosition = new Vector3(0, 0, TutorialObj1.transform.position.z + 0.01f);
