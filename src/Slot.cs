@@ -8,7 +8,6 @@ public class Slot : MonoBehaviour {
 
 	public string Properity;
 	private string ItemProperity;
-	private string otherName;
 
 	void Start () {
 	
@@ -16,7 +15,6 @@ public class Slot : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D other){
 		Debug.Log ("ENTER");
-		otherName = other.name;
 		// An item only counts once dragging has stopped. The "_" prefix makes the "Item" check
 		// fail for one second, so a single drop is handled once rather than every physics step.
 		if (DragDrop.DragFlag == false && other.name.Substring (0, 4) == "Item") {
@@ -27,7 +25,6 @@ public class Slot : MonoBehaviour {
 
 	void OnTriggerExit2D(Collider2D other){
         Debug.Log ("EXIT");
-		otherName = other.name;
 		if (DragDrop.DragFlag == false && other.name.Substring (0, 4) == "Item") {
 			other.name = "_" + other.name;
 			StartCoroutine(Invoker(other.gameObject));
@@ -40,7 +37,6 @@ public class Slot : MonoBehaviour {
 	}
 
 	void OnTriggerStay2D(Collider2D other){
-		otherName = other.name;
 		// Position 3 marks an item already placed, so it is skipped.
 		if (DragDrop.DragFlag == false && other.gameObject.GetComponent<Item>() != null && other.gameObject.GetComponent<Item>().Position != 3) {
 			if (other.gameObject.name.Substring (0, 4) == "Item") {
